@@ -13,12 +13,6 @@ using Swashbuckle.AspNetCore.Annotations;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {
-    [Route("api/v{version:apiVersion}/recruit")]
-    [ApiVersion("1.0")]
-    [ApiController]
-    [Produces("application/json")]
-    [Authorize]
-    [SwaggerTag("จัดการข้อมูลการสอบแข่งขัน")]
     public partial class RecruitController : BaseController
     {
         /// <summary>

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DALRIRIO.EHR.Recruit.Service.Services;
 using DALRIRIO.EHR.Recruit.Service.Data;
-using DALRIRIO.EHR.Recruit.Service.Models.Placements;
 using DALRIRIO.EHR.Recruit.Service.Models.Recruits;
 using DALRIRIO.EHR.Recruit.Service.Extensions;
 using DALRIRIO.EHR.Recruit.Service.Requests;

@@ -1,6 +1,5 @@
 using DALRIRIO.EHR.Recruit.Service.Responses;
 using DALRIRIO.EHR.Recruit.Service.Extensions;
-using DALRIRIO.EHR.Recruit.Service.Keycloak;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;

@@ -14,12 +14,6 @@ using System.Net;
 using System.Threading.Tasks;
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {
-    [Route("api/v{version:apiVersion}/recruit")]
-    [ApiVersion("1.0")]
-    [ApiController]
-    [Produces("application/json")]
-    [Authorize]
-    [SwaggerTag("จัดการข้อมูลการสอบแข่งขัน")]
     public partial class RecruitController : BaseController
     {
         [HttpPost("list/{id}")]

@@ -15,19 +15,13 @@ using System.Threading.Tasks;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {
-    [Route("api/v{version:apiVersion}/recruit")]
-    [ApiVersion("1.0")]
-    [ApiController]
-    [Produces("application/json")]
-    [Authorize]
-    [SwaggerTag("จัดการข้อมูลการสอบแข่งขัน")]
     public partial class RecruitController : BaseController
     {
         /// <summary>
         /// The batch id is bound from the query string as id, while examId comes from the route.
         /// </summary>
         [HttpGet("by-exam-id/{examId}")]
-        public async Task<ActionResult<ResponseObject>> GetByExamId(Guid id, Guid examId)
+        public async Task<ActionResult<ResponseObject>> GetByExamId(Guid id, string examId)
         {
             // Any exception, including translation failures, becomes an Error response instead of
             // propagating.

@@ -4,12 +4,9 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using DALRIRIO.EHR.Recruit.Service.Responses;
-using DALRIRIO.EHR.Recruit.Service.Authorization;
-using DALRIRIO.EHR.Recruit.Service.DTOs;
 using DALRIRIO.EHR.Recruit.Service.Extensions;
 using DALRIRIO.EHR.Recruit.Service.Models.Documents;
 using DALRIRIO.EHR.Recruit.Service.Models.Recruits;
-using DALRIRIO.EHR.Recruit.Service.Publishers;
 using DALRIRIO.EHR.Recruit.Service.Requests;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
@@ -22,12 +19,6 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
     /// <summary>
     /// RecruitController
     /// </summary>
-    [Route("api/v{version:apiVersion}/recruit")]
-    [ApiVersion("1.0")]
-    [ApiController]
-    [Produces("application/json")]
-    [Authorize]
-    [SwaggerTag("จัดการข้อมูลการสอบแข่งขัน")]
     public partial class RecruitController : BaseController
     {
         #region " Fields "

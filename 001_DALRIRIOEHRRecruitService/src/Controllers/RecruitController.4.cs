@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DALRIRIO.EHR.Recruit.Service.Models.Recruits;
-using DALRIRIO.EHR.Recruit.Service.Common.Extensions;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {

@@ -6,15 +6,12 @@ using DALRIRIO.EHR.Recruit.Service.Requests;
 using DALRIRIO.EHR.Recruit.Service.Responses;
 using Microsoft.EntityFrameworkCore;
 using DALRIRIO.EHR.Recruit.Service.Services;
-using DALRIRIO.EHR.Recruit.Service.Models.Examinations;
 using DALRIRIO.EHR.Recruit.Service.Data;
 using Swashbuckle.AspNetCore.Annotations;
 using Microsoft.AspNetCore.Authorization;
-using DALRIRIO.EHR.Infrastructure.Middlewares;
 using DALRIRIO.EHR.Recruit.Service.Models.Documents;
 using OfficeOpenXml;
 using Microsoft.AspNetCore.Hosting;
-using DALRIRIO.EHR.Recruit.Service.Attributes;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {

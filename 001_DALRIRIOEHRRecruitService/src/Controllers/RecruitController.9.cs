@@ -12,12 +12,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers;
 
-[Route("api/v{version:apiVersion}/recruit")]
-[ApiVersion("1.0")]
-[ApiController]
-[Produces("application/json")]
-[Authorize]
-[SwaggerTag("จัดการข้อมูลการสอบแข่งขัน")]
 public partial class RecruitController : BaseController
 {
     #region " CMS "

@@ -12,27 +12,20 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using DALRIRIO.EHR.Recruit.Service.Utils;
 using DALRIRIO.EHR.Recruit.Service.Responses;
 using OfficeOpenXml;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
-using MongoDB.Bson;
-using DALRIRIO.EHR.Recruit.Service.Models.MetaData;
-using DALRIRIO.EHR.Recruit.Service.Requests.Period;
 using DALRIRIO.EHR.Recruit.Service.Responses.Document;
 using DALRIRIO.EHR.Recurit.Service.Data;
 using Microsoft.EntityFrameworkCore.Storage;
 using Swashbuckle.AspNetCore.Annotations;
-using DALRIRIO.EHR.Recruit.Service.Responses.Recruit;
-using DALRIRIO.EHR.Recruit.Service.Request.Recruit;
 using Serilog;
 using Microsoft.AspNetCore.Http.Features;
 using System.Threading.Channels;
 using System.Formats.Asn1;
 using System.Collections.Concurrent;
-using DALRIRIO.EHR.Recruit.Service.Models.Recruits._2025;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {

@@ -5,6 +5,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace DALRIRIO.EHR.Recruit.Service.Migrations
 {
+    [DbContext(typeof(ApplicationDbContext))]
+    [Migration("20230422000000_InitialProject")]
     public partial class InitialProject : Migration
     {
     }

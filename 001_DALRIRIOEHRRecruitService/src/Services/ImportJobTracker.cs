@@ -1,5 +1,4 @@
 using System.Collections.Concurrent;
-using DALRIRIO.EHR.Domain.Models.Recruits;
 
 namespace DALRIRIO.EHR.Recruit.Service.Services;
 

@@ -1,9 +1,7 @@
 using System.Net.Http.Headers;
-using DALRIRIO.EHR.Domain.Services.Storage;
 using DALRIRIO.EHR.Recruit.Service.Data;
 using DALRIRIO.EHR.Recruit.Service.Models.Documents;
 using DALRIRIO.EHR.Recruit.Service.Responses.Document;
-using DALRIRIO.EHR.Recruit.Service.Responses.Registers;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.EntityFrameworkCore;
 

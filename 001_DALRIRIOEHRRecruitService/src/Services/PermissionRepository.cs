@@ -21,7 +21,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Services
 
         private string AccessToken { get => _httpContextAccessor?.HttpContext?.Request.Headers["Authorization"]; }
 
-        public async Task<object> GetPermissionAPIAsync(string action, string system)
+        public async Task<string> GetPermissionAPIAsync(string action, string system)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Services
                 // were the permission result.
                 var req = await client.GetAsync(apiPath);
                 var res = await req.Content.ReadAsStringAsync();
-                // Returns the raw response text as object, leaving parsing to the caller.
+                // Returns the raw response text, leaving parsing to the caller.
                 return res;
             }
             catch 

@@ -25,4 +25,30 @@ public class PostRecruitImportRequest
     /// </summary>
     [Required]
     public int Order { get; set; }
+    /// <summary>
+    /// รายละเอียด
+    /// </summary>
+    public string? Detail { get; set; }
+    /// <summary>
+    /// ค่าธรรมเนียม
+    /// </summary>
+    public int Fee { get; set; }
+    public DateTime? AnnouncementStartDate { get; set; }
+    public DateTime? AnnouncementEndDate { get; set; }
+    public DateTime? RegisterStartDate { get; set; }
+    public DateTime? RegisterEndDate { get; set; }
+    public DateTime? PaymentStartDate { get; set; }
+    public DateTime? PaymentEndDate { get; set; }
+    /// <summary>
+    /// วันที่สอบ
+    /// </summary>
+    public DateTime? ExamDate { get; set; }
+    /// <summary>
+    /// หมายเหตุ
+    /// </summary>
+    public string? Note { get; set; }
+    /// <summary>
+    /// วันที่ประกาศผลสอบ
+    /// </summary>
+    public DateTime? AnnouncementDate { get; set; }
 }

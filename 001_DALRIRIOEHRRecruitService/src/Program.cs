@@ -1,0 +1,76 @@
+using System.Text.Json.Serialization;
+using DALRIRIO.EHR.Recruit.Service;
+using DALRIRIO.EHR.Recruit.Service.Core;
+using DALRIRIO.EHR.Recruit.Service.Data;
+using DALRIRIO.EHR.Recruit.Service.Services;
+using DALRIRIO.EHR.Recurit.Service.Data;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
+using Microsoft.Extensions.Options;
+using Swashbuckle.AspNetCore.SwaggerGen;
+
+var builder = WebApplication.CreateBuilder(args);
+var configuration = builder.Configuration;
+
+void UseMariaDb(DbContextOptionsBuilder options, string name)
+{
+    var connectionString = configuration.GetConnectionString(name);
+    options.UseMySql(connectionString, ServerVersion.AutoDetect(connectionString))
+        // The model snapshot in Migrations is older than the model; the migrations themselves
+        // build the model's schema, so the snapshot is not compared at start.
+        .ConfigureWarnings(warnings => warnings.Ignore(RelationalEventId.PendingModelChangesWarning));
+}
+builder.Services.AddDbContext<ApplicationDbContext>(options => UseMariaDb(options, "DefaultConnection"));
+builder.Services.AddDbContext<MetadataDbContext>(options => UseMariaDb(options, "MetadataConnection"));
+builder.Services.AddDbContext<OrgDbContext>(options => UseMariaDb(options, "OrgConnection"));
+
+builder.Services.AddHttpContextAccessor();
+builder.Services.AddHttpClient();
+builder.Services.AddScoped<MinIOService>();
+builder.Services.AddScoped<RecruitService>();
+builder.Services.AddScoped<PermissionRepository>();
+builder.Services.AddSingleton<ImportJobQueue>();
+builder.Services.AddSingleton<ImportJobTracker>();
+
+builder.Services.AddControllers()
+    .AddJsonOptions(options => options.JsonSerializerOptions.ReferenceHandler = ReferenceHandler.IgnoreCycles);
+builder.Services.AddApiVersioning(options =>
+{
+    options.DefaultApiVersion = new ApiVersion(1, 0);
+    options.AssumeDefaultVersionWhenUnspecified = true;
+});
+builder.Services.AddVersionedApiExplorer(options =>
+{
+    options.GroupNameFormat = "'v'VVV";
+    options.SubstituteApiVersionInUrl = true;
+});
+builder.Services.AddTransient<IConfigureOptions<SwaggerGenOptions>, ConfigureSwaggerOptions>();
+builder.Services.AddSwaggerGen(options => options.EnableAnnotations());
+
+builder.Services.AddAuthentication("Bearer").AddJwtBearer(options =>
+{
+    options.Authority = configuration["Jwt:Authority"];
+    options.RequireHttpsMetadata = false;
+    options.TokenValidationParameters.ValidateAudience = false;
+});
+
+var app = builder.Build();
+
+using (var scope = app.Services.CreateScope())
+    scope.ServiceProvider.GetRequiredService<ApplicationDbContext>().Database.Migrate();
+
+app.UseSwagger();
+app.UseSwaggerUI();
+app.UseAuthentication();
+app.UseMiddleware<RequestLoggingMiddleware>();
+app.UseAuthorization();
+app.MapControllers();
+app.Run();
+
+/// <summary>
+/// The entry point, named so the tests can start it.
+/// </summary>
+public partial class Program
+{
+}
