@@ -16,7 +16,10 @@ var configuration = builder.Configuration;
 void UseMariaDb(DbContextOptionsBuilder options, string name)
 {
     var connectionString = configuration.GetConnectionString(name);
-    options.UseMySql(connectionString, ServerVersion.AutoDetect(connectionString))
+    // A retrying strategy makes EF read each result whole before shaping it, so a projection
+    // that queries again (GetByExamId's exam count) does not meet an open reader: MariaDB
+    // runs one reader per connection.
+    options.UseMySql(connectionString, ServerVersion.AutoDetect(connectionString), mySql => mySql.EnableRetryOnFailure())
         // The model snapshot in Migrations is older than the model; the migrations themselves
         // build the model's schema, so the snapshot is not compared at start.
         .ConfigureWarnings(warnings => warnings.Ignore(RelationalEventId.PendingModelChangesWarning));
@@ -32,6 +35,7 @@ builder.Services.AddScoped<RecruitService>();
 builder.Services.AddScoped<PermissionRepository>();
 builder.Services.AddSingleton<ImportJobQueue>();
 builder.Services.AddSingleton<ImportJobTracker>();
+builder.Services.AddHostedService<RecruitJobService>();
 
 builder.Services.AddControllers()
     .AddJsonOptions(options => options.JsonSerializerOptions.ReferenceHandler = ReferenceHandler.IgnoreCycles);

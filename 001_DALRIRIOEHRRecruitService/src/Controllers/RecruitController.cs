@@ -81,23 +81,6 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             .FindFirst("name")?.Value;
 
         string token => (string)_httpContextAccessor.HttpContext.Request.Headers["Authorization"];
-        private int GetColumnIndex(string[] columns, string name, bool partial = false)
-        {
-            int index;
-            try
-            {
-                if (partial)
-                    index = Array.FindIndex(columns, x => x.Contains(name)) + 1;
-                else
-                    index = Array.FindIndex(columns, x => x == name) + 1;
-            }
-            catch
-            {
-                index = 0;
-            }
-            return index;
-        }
-
         private string CalculateDiff(DateTime d1, DateTime d2)
         {
             if (d1 > d2)
