@@ -90,6 +90,7 @@ public partial class RecruitController : BaseController
         {
             var data = await _context.RecruitImports.AsQueryable()
                 .Include(x => x.ImportFile)
+                .Include(x => x.ImportHostories)
                 .Include(x => x.ScoreImport)
                 .ThenInclude(x => x.ImportFile)
                 .Include(x => x.ScoreImport)
