@@ -176,6 +176,8 @@ public class MinIOService
                     BucketName = _bucketName,    
                     Key = doc.ObjectRefId.ToString("D"),
                     Expires = expiration,
+                    // The link takes the endpoint's scheme; the SDK would sign https by default.
+                    Protocol = _configuration["MinIO:Endpoint"]!.StartsWith("https") ? Amazon.S3.Protocol.HTTPS : Amazon.S3.Protocol.HTTP,
                 };
                 // Signing happens locally and does not check that the object exists.
                 var filepath = _s3Client.GetPreSignedURL(request);
