@@ -24,9 +24,10 @@ void UseMariaDb(DbContextOptionsBuilder options, string name)
         // build the model's schema, so the snapshot is not compared at start.
         .ConfigureWarnings(warnings => warnings.Ignore(RelationalEventId.PendingModelChangesWarning));
 }
-builder.Services.AddDbContext<ApplicationDbContext>(options => UseMariaDb(options, "DefaultConnection"));
-builder.Services.AddDbContext<MetadataDbContext>(options => UseMariaDb(options, "MetadataConnection"));
-builder.Services.AddDbContext<OrgDbContext>(options => UseMariaDb(options, "OrgConnection"));
+// The options are built once, so the server version is detected once, not on every request.
+builder.Services.AddDbContext<ApplicationDbContext>(options => UseMariaDb(options, "DefaultConnection"), optionsLifetime: ServiceLifetime.Singleton);
+builder.Services.AddDbContext<MetadataDbContext>(options => UseMariaDb(options, "MetadataConnection"), optionsLifetime: ServiceLifetime.Singleton);
+builder.Services.AddDbContext<OrgDbContext>(options => UseMariaDb(options, "OrgConnection"), optionsLifetime: ServiceLifetime.Singleton);
 
 builder.Services.AddHttpContextAccessor();
 builder.Services.AddHttpClient();
