@@ -12,6 +12,7 @@ using DALRIRIO.EHR.Recruit.Service.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Infrastructure;
 using Microsoft.EntityFrameworkCore;
 
 using Newtonsoft.Json;
@@ -191,7 +192,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                 var recruit = await _context.ExamRounds.AsNoTracking().Where(r => !r.IsDelete && r.Id == id).FirstOrDefaultAsync();
                 if (recruit == null)
                 {
-                    return Error("ไม่พบข้อมูล", StatusCodes.Status400BadRequest);
+                    return ((IConvertToActionResult)Error("ไม่พบข้อมูล", StatusCodes.Status400BadRequest)).Convert();
                 }
 
                 // This only checks that at least one CANDIDATE result exists. The rows themselves
@@ -199,7 +200,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                 var data = await _context.ExamResults.AsNoTracking().Where(r => !r.IsDelete && r.Status == "CANDIDATE" && r.ExamRound.Id == id).FirstOrDefaultAsync();
                 if (data == null)
                 {
-                    return Error("รายชื่อผู้มีสิทธิ์สอบ ยังไม่พร้อมสำหรับสร้างรายงาน .");
+                    return ((IConvertToActionResult)Error("รายชื่อผู้มีสิทธิ์สอบ ยังไม่พร้อมสำหรับสร้างรายงาน .")).Convert();
                 }
 
                 _ = await _context.SaveChangesAsync();
@@ -252,11 +253,11 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                     modelQuery[i].birthdate = CommonExtensions.ToThaiDate(modelQuery[i].birthdate, true);
                 }
 
-                return Success2("srresult.xlsx", "Wingdings", 10, 19.5, modelQuery);
+                return Success2("srresult.xlsx", "Tahoma", 10, 19.5, modelQuery);
             }
             catch (Exception ex)
             {
-                return Error(ex);
+                return ((IConvertToActionResult)Error(ex)).Convert();
             }
         }
 
