@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
@@ -168,7 +169,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                 }
                 else
                 {
-                    var columnsMap = new Dictionary<string, Func<Models.Recruits.Recruit, object>>()
+                    var columnsMap = new Dictionary<string, Expression<Func<Models.Recruits.Recruit, object>>>()
                     {
                         ["club"] = v => v.Club,
                         ["subzone"] = v => v.Subzone,
@@ -366,33 +367,33 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                     {
                         if (string.IsNullOrEmpty(req.ReportResult))
                         {
-                            data = data.Take(req.Capacity);
+                            data = data.Where(x => x.Province == req.Province).OrderBy(x => x.Group).ThenBy(x => x.CreatedAt).ThenByDescending(x => x.RecruitStatus).Take(req.Capacity);
                         }
                         else
                         {
-                            data = data.Where(x => x.Province == req.Province).Take(req.Capacity);
+                            data = data.Where(x => x.Province == req.Province && x.ReportResult == req.ReportResult).OrderBy(x => x.Group).ThenBy(x => x.CreatedAt).ThenByDescending(x => x.RecruitStatus).Take(req.Capacity);
                         }
                     }
                     else if (!string.IsNullOrEmpty(req.Reginoal))
                     {
                         if (string.IsNullOrEmpty(req.ReportResult))
                         {
-                            data = data.Take(req.Capacity);
+                            data = data.Where(x => x.Reginoal == req.Reginoal).OrderBy(x => x.Group).ThenBy(x => x.CreatedAt).ThenByDescending(x => x.RecruitStatus).Take(req.Capacity);
                         }
                         else
                         {
-                            data = data.Where(x => x.Reginoal == req.Reginoal).Take(req.Capacity);
+                            data = data.Where(x => x.Reginoal == req.Reginoal && x.ReportResult == req.ReportResult).OrderBy(x => x.Group).ThenBy(x => x.CreatedAt).ThenByDescending(x => x.RecruitStatus).Take(req.Capacity);
                         }
                     }
                     else
                     {
                         if (string.IsNullOrEmpty(req.ReportResult))
                         {
-                            data = data.Take(req.Capacity);
+                            data = data.OrderBy(x => x.Group).ThenBy(x => x.CreatedAt).ThenByDescending(x => x.RecruitStatus).Take(req.Capacity);
                         }
                         else
                         {
-                            data = data.Where(x => x.ReportResult == req.ReportResult).Take(req.Capacity);
+                            data = data.Where(x => x.ReportResult == req.ReportResult).OrderBy(x => x.Group).ThenBy(x => x.CreatedAt).ThenByDescending(x => x.RecruitStatus).Take(req.Capacity);
                         }
                     }
                 }
@@ -614,7 +615,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
 
         #region " reporst "
 
-        [AllowAnonymous]
+        [Authorize]
         [HttpGet("reportRecruit")]
         [Produces("application/vnd.ms-excel")]
         public async Task<IActionResult> GetFileReportRecruit([FromQuery] FileReportRequest req)
