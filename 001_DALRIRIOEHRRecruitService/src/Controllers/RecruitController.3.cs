@@ -88,6 +88,13 @@ public partial class RecruitController : BaseController
     {
         try
         {
+            var getPermission = await _permission.GetPermissionAPIAsync("DELETE", "SYS_EXAM_CONTEST_PERIOD");
+            dynamic? jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
+            if (jsonData["status"]?.ToString() != "200")
+            {
+                return Error(jsonData["message"]?.ToString(), 403);
+            }
+
             var data = await _context.RecruitImports.AsQueryable()
                 .Include(x => x.ImportFile)
                 .Include(x => x.ImportHostories)
