@@ -38,9 +38,9 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             var tmpDir = Path.Combine(_webHostEnvironment.ContentRootPath, "tmp");
             if (!Directory.Exists(tmpDir))
                 Directory.CreateDirectory(tmpDir);
-            // The name is "s_" plus a 14-digit local timestamp to the second; the result endpoint
-            // uses "r_" to keep the two kinds apart.
-            var importFile = Path.Combine(tmpDir, $"s_{DateTime.Now:ddMMyyyyHHmmss}.xlsx");
+            // The name is "s_" plus a 14-digit local timestamp to the second and a unique suffix;
+            // the result endpoint uses "r_" to keep the two kinds apart.
+            var importFile = Path.Combine(tmpDir, $"s_{DateTime.Now:ddMMyyyyHHmmss}_{Guid.NewGuid():N}.xlsx");
             var import_doc_id = "";
             try
             {
