@@ -272,6 +272,9 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                     .Include(x => x.Recruits).ThenInclude(x => x.Documents).ThenInclude(x => x.DocumentFile)
                     .FirstOrDefaultAsync(x => x.Id == id);
 
+                if (data == null)
+                    return Error("ไม่พบข้อมูลในระบบ", StatusCodes.Status404NotFound);
+
                 List<object> new_image = new();
                 foreach (var p in data.RecruitImages)
                 {
