@@ -157,14 +157,23 @@ namespace DALRIRIO.EHR.Recruit.Service.Core
                     });
                 }
                 else
-                    requestBodyJson = JsonSerializer.Serialize(
-                    JsonSerializer.Deserialize<object>(requestBody),
-                    new JsonSerializerOptions
+                {
+                    try
                     {
-                        Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping,
-                        WriteIndented = true,
-                        Converters = { new DateTimeFixConverter() }
-                    });
+                        requestBodyJson = JsonSerializer.Serialize(
+                        JsonSerializer.Deserialize<object>(requestBody),
+                        new JsonSerializerOptions
+                        {
+                            Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping,
+                            WriteIndented = true,
+                            Converters = { new DateTimeFixConverter() }
+                        });
+                    }
+                    catch (JsonException)
+                    {
+                        requestBodyJson = requestBody;
+                    }
+                }
             }
 
             // The response is captured in memory so it can be logged. It must be copied back to
@@ -193,7 +202,14 @@ namespace DALRIRIO.EHR.Recruit.Service.Core
             var orgChild4Dna = GetGuidClaim(jwtToken, "orgChild4DnaId", "org_child4_dna", "OrgChild4Dna", "child4DnaId");
 
             // ✅ เรียก _next() ก่อนอ่าน response
-            await _next(context);
+            try
+            {
+                await _next(context);
+            }
+            finally
+            {
+                context.Response.Body = originalBodyStream;
+            }
 
             // processTime covers the whole downstream pipeline plus the request body handling done
             // above.
