@@ -286,9 +286,9 @@ public class RecruitService
         var semaphore = new SemaphoreSlim(10);
         var tasks = candidates.Select((candidate) => GetProfileAsync(candidate)).ToList();
         var results = await Task.WhenAll(tasks);
-        // Keys are CitizenId with "" standing for a missing one, so two candidates sharing an ID,
-        // or two without one, make ToDictionary throw.
-        var posAPIDic = results.ToDictionary(x => x.CitizenId ?? "", x => x.org);
+        // Keys are CitizenId with "" standing for a missing one. Candidates sharing a key are
+        // grouped, and the first lookup result of each group is kept.
+        var posAPIDic = results.GroupBy(x => x.CitizenId ?? "").ToDictionary(g => g.Key, g => g.First().org);
         var profileLst = new List<PlacementProfile>();
         var educationLst = new List<PlacementEducation>();
 
