@@ -69,7 +69,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                         {
                             ID = x.ScoreImport.Id,
                             ImportYear = x.ScoreImport.Year,
-                            ImportDate = x.CreatedAt.Date.ToThaiShortDate(),
+                            ImportDate = x.ScoreImport.CreatedAt.Date.ToThaiShortDate(),
                             ScoreCount = x.ScoreImport.Scores.Count()
                         }
                     })
