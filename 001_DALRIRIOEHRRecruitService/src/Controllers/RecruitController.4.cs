@@ -37,7 +37,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             if (!Directory.Exists(tmpDir))
                 Directory.CreateDirectory(tmpDir);
 
-            var importFile = Path.Combine(tmpDir, $"c_{DateTime.Now.ToString("ddMMyyyyHHmmss")}.xlsx");
+            var importFile = Path.Combine(tmpDir, $"c_{DateTime.Now.ToString("ddMMyyyyHHmmss")}_{Guid.NewGuid():N}.xlsx");
             try
             {
                 //check permission

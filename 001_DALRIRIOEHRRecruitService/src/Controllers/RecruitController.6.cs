@@ -48,9 +48,9 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             var tmpDir = Path.Combine(_webHostEnvironment.ContentRootPath, "tmp");
             if (!Directory.Exists(tmpDir))
                 Directory.CreateDirectory(tmpDir);
-            // The name has one-second resolution from local time, for example
-            // c_05032024143007.xlsx.
-            string importFile = Path.Combine(tmpDir, $"c_{DateTime.Now:ddMMyyyyHHmmss}.xlsx");
+            // The name is the local time to the second and a unique suffix, for example
+            // c_05032024143007_<32 hex digits>.xlsx.
+            string importFile = Path.Combine(tmpDir, $"c_{DateTime.Now:ddMMyyyyHHmmss}_{Guid.NewGuid():N}.xlsx");
             try
             {
                 if (Request.Form.Files == null || Request.Form.Files.Count == 0)

@@ -110,7 +110,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             if (!Directory.Exists(tmpDir))
                 Directory.CreateDirectory(tmpDir);
             // "r_" prefix marks a results file, as "s_" does for scores.
-            var importFile = Path.Combine(tmpDir, $"r_{DateTime.Now:ddMMyyyyHHmmss}.xlsx");
+            var importFile = Path.Combine(tmpDir, $"r_{DateTime.Now:ddMMyyyyHHmmss}_{Guid.NewGuid():N}.xlsx");
             try
             {
 
