@@ -22,6 +22,10 @@ public class ImportTests(RecruitApi api)
         Assert.Equal("กรุงเทพมหานคร", applicants[0].Addresses.Single().Province);
         Assert.Equal(300m, applicants[0].Payments.Single().Amount);
         Assert.Equal(new[] { "Y", "N" }, applicants.Select(x => x.Qualified));
+
+        var refused = await api.As("viewer").PostAsync("candidate", Form(Sheet(CandidateColumns), "c.xlsx", ("Year", "2026"), ("Name", "รอบผู้ดู"), ("Order", "1")));
+        Assert.Equal(HttpStatusCode.Forbidden, refused.StatusCode);
+        Assert.False(api.Db(db => db.RecruitImports.Any(x => x.Name == "รอบผู้ดู")));
     }
 
     [Fact]

@@ -34,7 +34,9 @@ public class RoundFileAndPlacementTests(RecruitApi api)
         var client = api.As("officer");
         var round = await api.ImportRound(client, "รอบบรรจุ",
             Candidate("P01", "1100000000001", "เจ้าหน้าที่เดิม", "นักวิชาการปฏิบัติการ"),
-            Candidate("P02", "1100000001202", "สอบตก", "นักวิชาการปฏิบัติการ"));
+            Candidate("P02", "1100000001202", "สอบตก", "นักวิชาการปฏิบัติการ"),
+            Candidate("P03", "", "ไม่มีเลขบัตร", "นักวิชาการปฏิบัติการ"),
+            Candidate("P04", "", "ไม่มีเลขบัตรเช่นกัน", "นักวิชาการปฏิบัติการ"));
         await api.ImportScores(client, round, Score("P01", "250", "ผ่าน"), Score("P02", "90", "ไม่ผ่าน"));
 
         Assert.Equal(HttpStatusCode.OK, (await client.PostAsync($"placement/{round}?accountStartDate=2027-01-01", null)).StatusCode);

@@ -50,6 +50,7 @@ public class RoundTests(RecruitApi api)
         await api.ImportScores(client, round, Score("D01", "200", "ผ่าน"));
         await client.PutAsync($"period/image/{round}", Form(new byte[] { 1, 2, 3 }, "poster.png"));
 
+        Assert.Equal(HttpStatusCode.Forbidden, (await api.As("viewer").DeleteAsync($"period/{round}")).StatusCode);
         Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync($"period/{round}")).StatusCode);
         Assert.False(api.Db(db => db.RecruitImports.Any(x => x.Id == round) || db.Recruits.Any(x => x.ExamId == "D01") || db.RecruitImportImages.Any(x => x.RecruitImportId == round)));
     }
@@ -69,6 +70,7 @@ public class RoundTests(RecruitApi api)
         Assert.Equal("บัญชี", applicant["educations"]![0]!["major"]!.ToString());
         Assert.Equal("P-G01", applicant["payments"]![0]!["paymentId"]!.ToString());
         Assert.Contains("dalririo-recruit", result["new_doc"]![0]!["url"]!.ToString());
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync($"period/{Guid.NewGuid()}")).StatusCode);
     }
 
     [Fact]
