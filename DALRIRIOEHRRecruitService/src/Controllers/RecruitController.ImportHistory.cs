@@ -52,7 +52,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                 // treated as denied and mapped to 403.
                 if (jsonData["status"]?.ToString() != "200")
                 {
-                    return Error(jsonData["message"]?.ToString(), 403);
+                    return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
                 }
                 // Newest first by CreatedAt; an import with no history rows, or an unknown id,
                 // yields an empty list with status 200, not a 404.

@@ -46,7 +46,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                 // missing status also ends in 403.
                 if (jsonData["status"]?.ToString() != "200")
                 {
-                    return Error(jsonData["message"]?.ToString(), 403);
+                    return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
                 }
 
                 // Rounds sort newest year first, then highest order, then latest update, so rounds
@@ -93,7 +93,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             {
                 // Any exception, whether from the permission call, JSON parsing or the query,
                 // comes back as a 500 error.
-                return Error(ex, 500);
+                return Error(ex, StatusCodes.Status500InternalServerError);
             }
         }
     }

@@ -43,7 +43,7 @@ public partial class RecruitController : BaseController
             dynamic? jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
             if (jsonData["status"]?.ToString() != "200")
             {
-                return Error(jsonData["message"]?.ToString(), 403);
+                return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
             }
 
             var data = await _context.RecruitImports.AsQueryable()
@@ -92,7 +92,7 @@ public partial class RecruitController : BaseController
             dynamic? jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
             if (jsonData["status"]?.ToString() != "200")
             {
-                return Error(jsonData["message"]?.ToString(), 403);
+                return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
             }
 
             var data = await _context.RecruitImports.AsQueryable()

@@ -31,7 +31,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             // text "200" is refused with 403, passing its message through.
             if (jsonData["status"]?.ToString() != "200")
             {
-                return Error(jsonData["message"]?.ToString(), 403);
+                return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
             }
 
             // The tmp folder lives under the content root and is created on first use.
@@ -47,7 +47,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
 
                 if (Request.Form.Files is null || Request.Form.Files.Count == 0)
                 {
-                    return Error("ไม่พบไฟล์เพื่อทำการอัพโหลด", 500);
+                    return Error("ไม่พบไฟล์เพื่อทำการอัพโหลด", StatusCodes.Status500InternalServerError);
                 }
 
                 // The import record is checked before the upload is written, so a 404 leaves
@@ -55,7 +55,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                 var rec_import = await _context.RecruitImports.AsQueryable()
                         .FirstOrDefaultAsync(x => x.Id == id);
                 if (rec_import is null)
-                    return Error("ไม่พบข้อมูลในระบบ", 404);
+                    return Error("ไม่พบข้อมูลในระบบ", StatusCodes.Status404NotFound);
 
                 // Only the first uploaded file is imported; any others are ignored.
                 var file = Request.Form.Files[0];
@@ -84,7 +84,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             }
             catch (Exception ex)
             {
-                return Error(ex, 500);
+                return Error(ex, StatusCodes.Status500InternalServerError);
             }
         }
 
@@ -104,7 +104,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             dynamic jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
             if (jsonData["status"]?.ToString() != "200")
             {
-                return Error(jsonData["message"]?.ToString(), 403);
+                return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
             }
             var tmpDir = Path.Combine(_webHostEnvironment.ContentRootPath, "tmp");
             if (!Directory.Exists(tmpDir))
@@ -116,13 +116,13 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
 
                 if (Request.Form.Files is null || Request.Form.Files.Count == 0)
                 {
-                    return Error("ไม่พบไฟล์เพื่อทำการอัพโหลด", 500);
+                    return Error("ไม่พบไฟล์เพื่อทำการอัพโหลด", StatusCodes.Status500InternalServerError);
                 }
 
                 var rec_import = await _context.RecruitImports.AsQueryable()
                         .FirstOrDefaultAsync(x => x.Id == id);
                 if (rec_import is null)
-                    return Error("ไม่พบข้อมูลในระบบ", 404);
+                    return Error("ไม่พบข้อมูลในระบบ", StatusCodes.Status404NotFound);
 
                 var file = Request.Form.Files[0];
                 using (var stream = new FileStream(importFile, FileMode.Create))
@@ -143,7 +143,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             }
             catch (Exception ex)
             {
-                return Error(ex, 500);
+                return Error(ex, StatusCodes.Status500InternalServerError);
             }
         }
 
@@ -159,7 +159,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             // Jobs are looked up only in the tracker, so an unknown jobId returns 404.
             var job = _importJobTracker.GetJob(jobId);
             if (job == null)
-                return Error("ไม่พบข้อมูลในระบบ", 404);
+                return Error("ไม่พบข้อมูลในระบบ", StatusCodes.Status404NotFound);
 
             // processedCount against totalCount gives the progress; completedAt is set once the
             // job finishes.

@@ -162,7 +162,7 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
             {
                 if (Request.Form.Files == null || Request.Form.Files.Count == 0)
                 {
-                    return Error("ไม่พบไฟล์เพื่อทำการอัพโหลด", 500);
+                    return Error("ไม่พบไฟล์เพื่อทำการอัพโหลด", StatusCodes.Status500InternalServerError);
                 }
 
                 var file = Request.Form.Files[0];
