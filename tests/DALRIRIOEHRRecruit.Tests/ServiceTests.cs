@@ -16,15 +16,13 @@ public class ServiceTests(RecruitApi api)
     {
         var path = $"/api/v1/recruit/history/{Guid.NewGuid()}";
         await api.As("officer").GetAsync(path);
+        var plainText = await api.As(null).PostAsync("competitive", new StringContent("ไม่ใช่ JSON"));
+        Assert.Equal(HttpStatusCode.UnsupportedMediaType, plainText.StatusCode);
 
         using var hosts = new HttpClient();
         var hits = JsonNode.Parse(await hosts.GetStringAsync($"{Hosts}/dalririo-ehr-log-index/_search"))!["hits"]!["hits"]!.AsArray();
         var log = hits.Select(x => x!["_source"]!).Single(x => x["path"]!.ToString() == path);
         Assert.Equal(("GET", "200", "สมชาย ใจดี", "officer"), (log["method"]!.ToString(), log["statusCode"]!.ToString(), log["fullName"]!.ToString(), log["username"]!.ToString()));
-
-        var plainText = await api.As(null).PostAsync("competitive", new StringContent("ไม่ใช่ JSON"));
-        Assert.Equal(HttpStatusCode.UnsupportedMediaType, plainText.StatusCode);
-        hits = JsonNode.Parse(await hosts.GetStringAsync($"{Hosts}/dalririo-ehr-log-index/_search"))!["hits"]!["hits"]!.AsArray();
         Assert.Contains(hits, x => x!["_source"]!["requestBody"]?.ToString() == "ไม่ใช่ JSON");
     }
 
