@@ -20,6 +20,8 @@ public class FileTests(RecruitApi api)
         Assert.Equal("notice.txt", download.Content.Headers.ContentDisposition!.FileName);
         Assert.StartsWith("application/vnd.openxmlformats", download.Content.Headers.ContentType!.MediaType);
 
+        Assert.Equal(403, (int)(await api.As("viewer").GetAsync($"delete/{id}")).StatusCode);
+        Assert.Equal(bytes, await (await client.GetAsync($"download/{id}")).Content.ReadAsByteArrayAsync());
         Assert.Equal(200, (int)(await client.GetAsync($"delete/{id}")).StatusCode);
         var again = await Json(await client.GetAsync($"delete/{id}"));
         Assert.Equal("ไม่พบไฟล์ในระบบ!!", again["message"]!.ToString());

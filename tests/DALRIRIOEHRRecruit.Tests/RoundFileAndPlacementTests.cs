@@ -24,6 +24,7 @@ public class RoundFileAndPlacementTests(RecruitApi api)
         Assert.Equal("a.png", file["fileName"]!.ToString());
         Assert.Contains("dalririo-recruit", file["url"]!.ToString());
 
+        Assert.Equal(HttpStatusCode.Forbidden, (await api.As("viewer").DeleteAsync($"period/{kind}/{file["id"]}")).StatusCode);
         Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync($"period/{kind}/{file["id"]}")).StatusCode);
         Assert.Empty((await Json(await client.GetAsync($"period/{round}")))["result"]![listed]!.AsArray());
     }

@@ -27,9 +27,9 @@ namespace DALRIRIO.EHR.Recruit.Service.Services
                                                    .FirstOrDefaultAsync(x => x.ExamOrder == exam) 
                             ?? throw new Exception("");
             
-            // Split(" ")[2] throws when the name has fewer than three words. For example, "A B C
-            // D" gives "C".
-            var examAttribute = recruitExam?.ExamName?.Split(" ")[2];
+            // The third word, or null when the name has fewer than three words. For example,
+            // "A B C D" gives "C".
+            var examAttribute = recruitExam?.ExamName?.Split(" ").ElementAtOrDefault(2);
             return examAttribute;
         }
         

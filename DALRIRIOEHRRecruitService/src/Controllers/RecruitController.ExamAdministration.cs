@@ -56,8 +56,8 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
                         ExamYear = dt.ExamYear,
                         Description = dt.Description,
                         TotalCount = expectation,
-                        ExamCount = expectationPassed,
-                        PassExamCount = examCount - passExamCount
+                        ExamCount = examCount,
+                        PassExamCount = passExamCount
                     });
                 }
 

@@ -49,6 +49,13 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
         {
             try
             {
+                var getPermission = await _permission.GetPermissionAPIAsync("DELETE", "SYS_EXAM_CONTEST_PERIOD");
+                var jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
+                if (jsonData["status"]?.ToString() != "200")
+                {
+                    return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
+                }
+
                 await _recruitService.DeleteDocAsync(id);
                 return Success();
             }
@@ -70,6 +77,13 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
         {
             try
             {
+                var getPermission = await _permission.GetPermissionAPIAsync("DELETE", "SYS_EXAM_CONTEST_PERIOD");
+                var jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
+                if (jsonData["status"]?.ToString() != "200")
+                {
+                    return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
+                }
+
                 await _recruitService.DeleteImageAsync(id);
                 return Success();
             }

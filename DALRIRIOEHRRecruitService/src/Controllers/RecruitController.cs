@@ -26,6 +26,8 @@ using Microsoft.AspNetCore.Http.Features;
 using System.Threading.Channels;
 using System.Formats.Asn1;
 using System.Collections.Concurrent;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace DALRIRIO.EHR.Recruit.Service.Controllers
 {
@@ -196,6 +198,13 @@ namespace DALRIRIO.EHR.Recruit.Service.Controllers
         {
             try
             {
+                var getPermission = await _permission.GetPermissionAPIAsync("DELETE", "SYS_EXAM_CONTEST_PERIOD");
+                var jsonData = JsonConvert.DeserializeObject<JObject>(getPermission);
+                if (jsonData["status"]?.ToString() != "200")
+                {
+                    return Error(jsonData["message"]?.ToString(), StatusCodes.Status403Forbidden);
+                }
+
                 await _minioService.DeleteFileAsync(id);
                 return Success();
             }
